@@ -90,7 +90,7 @@ public class HighScoreDisplay : MonoBehaviour {
 			Dictionary<string, string>  dict = new Dictionary<string, string>();
 			dict.Add("experience", "25");
 			dict.Add("time", "12500");
-			dict.Add("Rank", "Captain");
+			dict.Add("rank", "Captain");
 			
 			StartCoroutine(hs.postPlayerData(stringToEditEasy, "1", dict));
 		}		
@@ -110,7 +110,7 @@ public class HighScoreDisplay : MonoBehaviour {
 		this.stringToEditHard = GUI.TextField(new Rect(xPH, yPH, widthPH, heightPH), this.stringToEditHard, 25);
 		if (GUI.Button(new Rect(xPH + widthPH + 10, yPH, 160, 20), "Create Player (hard field)"))
 		{
-			StartCoroutine(hs.postPlayerName(stringToEditHard, "idIPhone", "lg", 1));
+			StartCoroutine(hs.postPlayerName(stringToEditHard, "idIPhone", "lg", 2));
 		}
 		
 		this.stringToEditScoreHard = GUI.TextField(new Rect(xPH + widthPH + 10 + 160 + 10, yPH, 50, heightPH), this.stringToEditScoreHard, 25);

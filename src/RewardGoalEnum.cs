@@ -1,0 +1,6 @@
+public enum RewardGoalEnum {
+	SpreeReached,
+	ManualKills,
+	UpgradesBought,
+	GameLaunched
+}
