@@ -46,16 +46,14 @@ public class HighscoreTools {
 		return rows;
 	}
 
-	// The rows of a reply with at least fieldCount fields, a whole position and a whole score.
+	// The lines of a reply with at least fieldCount fields.
 	private static List<string[]> getRows(string reply, int fieldCount) {
 		List<string[]> rows = new List<string[]>();
 		if (reply == null)
 			return rows;
 		foreach (string line in reply.Split('\n')) {
 			string[] fields = line.Split('|');
-			int position;
-			long score;
-			if (fields.Length >= fieldCount && fields.Length >= 5 && Int32.TryParse(fields[0], out position) && Int64.TryParse(fields[3], out score))
+			if (fields.Length >= fieldCount)
 				rows.Add(fields);
 		}
 		return rows;
