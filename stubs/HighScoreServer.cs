@@ -40,6 +40,16 @@ public class HighScoreServer
 		public long latestScore;
 		public DateTime latestDate;
 		public Dictionary<string, string> data = new Dictionary<string, string>();
+
+		public long score(bool byBest)
+		{
+			return byBest ? bestScore : latestScore;
+		}
+
+		public DateTime date(bool byBest)
+		{
+			return byBest ? bestDate : latestDate;
+		}
 	}
 
 	// The address to post to, ending in '/'.
@@ -163,15 +173,14 @@ public class HighScoreServer
 		}
 		ranked.Sort(delegate(Player a, Player b)
 		{
-			int order = (byBest ? b.bestScore : b.latestScore).CompareTo(byBest ? a.bestScore : a.latestScore);
-			return order != 0 ? order : (byBest ? a.bestDate : a.latestDate).CompareTo(byBest ? b.bestDate : b.latestDate);
+			int order = b.score(byBest).CompareTo(a.score(byBest));
+			return order != 0 ? order : a.date(byBest).CompareTo(b.date(byBest));
 		});
 		return ranked;
 	}
 
 	private static string row(Player player, int position, string mode, bool byBest)
 	{
-		return position + "|" + player.name + "|" + mode + "|" + (byBest ? player.bestScore : player.latestScore)
-			+ "|" + (byBest ? player.bestDate : player.latestDate).ToString("yyyy-MM-dd HH:mm:ss");
+		return position + "|" + player.name + "|" + mode + "|" + player.score(byBest) + "|" + player.date(byBest).ToString("yyyy-MM-dd HH:mm:ss");
 	}
 }
