@@ -157,10 +157,10 @@ public class Definitions : MonoBehaviour
         // 250000 × 6720 = 1,680,000,000, just under int.MaxValue. The value is a per-Gulag amount
         // rather than a multiplier.
         game_delegate.Upgrades.Add(new UpgradeDefinition("Bolshoy dom", "Supermax executions increase by 0.25 per Gulag.", 1680000000, UpgradeEnum.SupermaxPerGulag, 0.25f, new UpgradeRequirement(false, 4, 40)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Operational troikas", "Gulag executions increases 50%.", 1000000, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 7, 1)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Guard Towers", "Gulag executions increases 50%.", 1000000 * 6, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 7, 5)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Exile settlers", "Gulag executions increases 50%.", 1000000 * 6 * 7, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 7, 15)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Order No. 00447", "Gulag executions increases 50%.", 560000000, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 7, 25)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Operational troikas", "Gulag executions increases 50%.", 1000000, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 5, 1)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Guard Towers", "Gulag executions increases 50%.", 1000000 * 6, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 5, 5)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Exile settlers", "Gulag executions increases 50%.", 1000000 * 6 * 7, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 5, 15)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Order No. 00447", "Gulag executions increases 50%.", 560000000, UpgradeEnum.GulagsPercent, 1.5f, new UpgradeRequirement(false, 5, 25)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Carbon Monoxide", "Gas Chamber executions increases 50%.", 5000000, UpgradeEnum.GasChambersPercent, 1.5f, new UpgradeRequirement(false, 6, 1)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Hydrogen sulfide", "Gas Chamber executions increases 50%.", 5000000 * 6, UpgradeEnum.GasChambersPercent, 1.5f, new UpgradeRequirement(false, 6, 5)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Phosphine", "Gas Chamber executions increases 50%.", 5000000 * 6 * 7, UpgradeEnum.GasChambersPercent, 1.5f, new UpgradeRequirement(false, 6, 15)));
@@ -168,10 +168,10 @@ public class Definitions : MonoBehaviour
         // 5000000 × 6720 = 33,600,000,000. That exceeds int range, so it is written as a literal,
         // which is typed long.
         game_delegate.Upgrades.Add(new UpgradeDefinition("Boron tribromide", "Gas Chamber executions increases 50%.", 33600000000, UpgradeEnum.GasChambersPercent, 1.5f, new UpgradeRequirement(false, 6, 45)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Iron grid", "Oven executions increases 50%.", 25000000, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 5, 1)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Hinged irons", "Oven executions increases 50%.", 25000000 * 6, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 5, 5)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Steel wire", "Oven executions increases 50%.", 25000000 * 6 * 7, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 5, 15)));
-        game_delegate.Upgrades.Add(new UpgradeDefinition("Vertical broiler", "Oven executions increases 50%.", 14000000000, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 5, 25)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Iron grid", "Oven executions increases 50%.", 25000000, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 7, 1)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Hinged irons", "Oven executions increases 50%.", 25000000 * 6, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 7, 5)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Steel wire", "Oven executions increases 50%.", 25000000 * 6 * 7, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 7, 15)));
+        game_delegate.Upgrades.Add(new UpgradeDefinition("Vertical broiler", "Oven executions increases 50%.", 14000000000, UpgradeEnum.GridironOvensPercent, 1.5f, new UpgradeRequirement(false, 7, 25)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Electric skylift", "Volcano executions increases 50%.", 150000000, UpgradeEnum.VolcanoesPercent, 1.5f, new UpgradeRequirement(false, 8, 1)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Silica deposition", "Volcano executions increases 50%.", 150000000 * 6, UpgradeEnum.VolcanoesPercent, 1.5f, new UpgradeRequirement(false, 8, 5)));
         // 150000000 × 42 = 6,300,000,000. Written as the expression it would overflow int, so it

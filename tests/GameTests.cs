@@ -26,6 +26,12 @@ public class GameTests {
 			if (game.Upgrades[i].requirement.requires_upgrade)
 				Assert.Equal(i - 1, game.Upgrades[i].requirement.required_index);
 		}
+		// A building's own upgrades wait on that building, e.g. "Gulag executions ..." on Gulags.
+		foreach (UpgradeDefinition upgrade in game.Upgrades) {
+			int end = upgrade.description.IndexOf(" executions increase");
+			if (end > 0)
+				Assert.Contains(upgrade.description.Substring(0, end), game.Builders[upgrade.requirement.required_index].name);
+		}
 		RewardDefinition all = game.Rewards.Find(delegate(RewardDefinition r) { return r.description == "Buy All Policy Upgrades."; });
 		Assert.Equal(game.Upgrades.Count, all.goal);
 
