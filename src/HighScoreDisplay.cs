@@ -129,37 +129,30 @@ public class HighScoreDisplay : MonoBehaviour {
 			StartCoroutine(hs.getActualPlayerRank(stringToEditHard, "2"));
 		}	
 		
-		if (GUI.Button(new Rect(xRef, yRef, widthRef, 20), "Refresh Global Easy"))
+		if (GUI.Button(new Rect(xRef, yRef, widthRef, 20), "Refresh Global Easy") && Int32.TryParse(stringToEditTOP, out hs.iMaxTOP))
 		{
-			// Parse throws on empty or non-numeric TOPX text, which ends this OnGUI call before
-			// the request starts.
-			hs.iMaxTOP = Int32.Parse(stringToEditTOP);
 			StartCoroutine(hs.getGlobalTOPX("1"));
 		}	
 		
-		if (GUI.Button(new Rect(xRef + widthRef + 20, yRef, widthRef, 20), "Refesh Global Hard"))
+		if (GUI.Button(new Rect(xRef + widthRef + 20, yRef, widthRef, 20), "Refesh Global Hard") && Int32.TryParse(stringToEditTOP, out hs.iMaxTOP))
 		{
-			hs.iMaxTOP = Int32.Parse(stringToEditTOP);
 			StartCoroutine(hs.getGlobalTOPX("2"));
 		}
 		GUI.Label(new Rect(xRef + widthRef + 20 + widthRef + 20, yRef, 50, 20), "TOPX =");
 		this.stringToEditTOP   = GUI.TextField(new Rect(xRef + widthRef + 20 + widthRef + 80, yRef, 50, 20), this.stringToEditTOP, 25);
 		
-		if (GUI.Button(new Rect(xRef, yRef + 25, widthRef, 20), "Refesh Actual Easy"))
+		if (GUI.Button(new Rect(xRef, yRef + 25, widthRef, 20), "Refesh Actual Easy") && Int32.TryParse(stringToEditTOP, out hs.iMaxTOP))
 		{
-			hs.iMaxTOP = Int32.Parse(stringToEditTOP);
 			StartCoroutine(hs.getActualTOPX("1"));
 			
 			
-			// Always asks for the fixed name "PlayerAEasy", whatever the easy field holds.
-			StartCoroutine(hs.getPlayerDataTopX("PlayerAEasy", "1", new List<string>{"rank", "experience"}));
+			StartCoroutine(hs.getPlayerDataTopX(stringToEditEasy, "1", new List<string>{"rank", "experience"}));
 			
 			
 		}
 		
-		if (GUI.Button(new Rect(xRef + widthRef + 20, yRef + 25, widthRef, 20), "Refesh Actual Hard"))
+		if (GUI.Button(new Rect(xRef + widthRef + 20, yRef + 25, widthRef, 20), "Refesh Actual Hard") && Int32.TryParse(stringToEditTOP, out hs.iMaxTOP))
 		{
-			hs.iMaxTOP = Int32.Parse(stringToEditTOP);
 			StartCoroutine(hs.getActualTOPX("2"));
 		}
 		

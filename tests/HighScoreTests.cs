@@ -96,14 +96,13 @@ public class HighScoreTests {
 	}
 
 	[Fact]
-	public void AnEmptyTopXThrowsBeforeAnyRequest() {
+	public void AnEmptyTopXSendsNoRequest() {
 		AddEasyPlayer("PlayerAEasy", "100");
 		Click("Global Easy Rank");
 		string before = binding.sResultPostReturn;
 
 		Type(460, 100, "");
-		GUI.PressButton("Refresh Global Easy");
-		Assert.Throws<FormatException>(delegate { display.SendMessage("OnGUI"); });
+		Click("Refresh Global Easy");
 		Assert.Equal(before, binding.sResultPostReturn);
 	}
 }
