@@ -149,7 +149,7 @@ public class Definitions : MonoBehaviour
         game_delegate.Upgrades.Add(new UpgradeDefinition("Forced Labor", "Firing Squad executions increase by 0.2 per Gulag.", 50000 * 6 * 7, UpgradeEnum.FiringSquadsPerGulag, 0.2, new UpgradeRequirement(false, 3, 15)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Depleted Uranium", "Firing Squad executions increases 50%.", 28000000, UpgradeEnum.FiringSquadsPercent, 1.5f, new UpgradeRequirement(false, 3, 25)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Miniguns", "Firing Squad executions increases 50%.", 336000000, UpgradeEnum.FiringSquadsPercent, 1.5f, new UpgradeRequirement(false, 3, 40)));
-        //Building Percent Supermax -> Gules
+        //Building Percent Supermax -> Gulags
         game_delegate.Upgrades.Add(new UpgradeDefinition("Electric Fence", "Supermax executions increases 50%.", 250000, UpgradeEnum.SupermaxPercent, 1.5f, new UpgradeRequirement(false, 4, 1)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Paid Snitches", "Supermax executions increases 50%.", 250000 * 6, UpgradeEnum.SupermaxPercent, 1.5f, new UpgradeRequirement(false, 4, 5)));
         game_delegate.Upgrades.Add(new UpgradeDefinition("Guard Combat Training", "Supermax executions increases 50%.", 250000 * 6 * 7, UpgradeEnum.SupermaxPercent, 1.5f, new UpgradeRequirement(false, 4, 15)));
