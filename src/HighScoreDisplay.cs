@@ -166,10 +166,9 @@ public class HighScoreDisplay : MonoBehaviour {
 			this.scrollPosition = GUI.BeginScrollView(new Rect(x, y, width, height), 
 		                scrollPosition, new Rect(0, 0, width-20, height*20) );
 	  
-			List<Score> myScores = new List<Score>();
 			// The reply is parsed again on every OnGUI call, so the list always shows the latest
 			// reply.
-			myScores = HighscoreTools.getDataScoreTransform(hs.sResultPostReturn,5);
+			List<Score> myScores = HighscoreTools.getDataScoreTransform(hs.sResultPostReturn,5);
 		
 			IEnumerator i = myScores.GetEnumerator(); 
 			innertext = string.Empty;			
@@ -190,8 +189,7 @@ public class HighScoreDisplay : MonoBehaviour {
 			this.scrollPosition = GUI.BeginScrollView(new Rect(x, y, width, height), 
 		                scrollPosition, new Rect(0, 0, width-20, height*20) );
 	  
-			List<HighscoreTools.CustomDataRow> myScores = new List<HighscoreTools.CustomDataRow>();
-			myScores = HighscoreTools.getDataCustomTransform(hs.sResultPostReturn,new List<string>{"rank", "experience"});
+			List<HighscoreTools.CustomDataRow> myScores = HighscoreTools.getDataCustomTransform(hs.sResultPostReturn,new List<string>{"rank", "experience"});
 		
 			IEnumerator i = myScores.GetEnumerator(); 
 			innertext = string.Empty;			
